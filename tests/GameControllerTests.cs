@@ -1,52 +1,28 @@
-using System;
 using System.Reflection;
-using TMPro;
 using UnityEngine;
 using Xunit;
 
 // One class, so the tests that hold the engine's static Input run one at a time.
 public class GameControllerTests
 {
-    static GameController NewGame()
-    {
-        var game = new GameController
-        {
-            arcTf = new TextMeshProUGUI(),
-            terrainTf = new TextMeshProUGUI(),
-            objectTf = new TextMeshProUGUI(),
-            moodTf = new TextMeshProUGUI(),
-            scenarioTf = new TextMeshProUGUI()
-        };
-        game.SendMessage("Awake");
-        game.SendMessage("Start");
-        return game;
-    }
-
-    static void Frames(GameController game, bool fire1, int count)
-    {
-        Input.SetButton("Fire1", fire1);
-        for (var i = 0; i < count; i++) game.SendMessage("Update");
-    }
-
     static string[] Deck(string name) =>
         (string[])typeof(GameController).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(new GameController());
 
     [Fact]
     public void AwakeAsksForA1920By1080Window()
     {
-        NewGame();
+        Program.Wake();
         Assert.Equal((1920, 1080, false), (Screen.width, Screen.height, Screen.fullScreen));
     }
 
     [Fact]
     public void TheFourthHeldFrameDrawsOneCardFromEachDeck()
     {
-        var game = NewGame();
-        Frames(game, true, 3);
+        var game = Program.Wake();
+        Program.Hold(game, 3);
         Assert.All(new[] { game.arcTf, game.terrainTf, game.objectTf, game.moodTf, game.scenarioTf }, tf => Assert.Null(tf.text));
 
-        Frames(game, true, 1);
-        Frames(game, false, 1);
+        Program.Hold(game, 4);
         Assert.Contains(game.arcTf.text, Deck("arcCards"));
         Assert.Contains(game.terrainTf.text, Deck("terrainCards"));
         Assert.Contains(game.objectTf.text, Deck("objectCards"));
@@ -57,11 +33,9 @@ public class GameControllerTests
     [Fact]
     public void AReleaseStartsTheCountAgain()
     {
-        var game = NewGame();
-        Frames(game, true, 3);
-        Frames(game, false, 1);
-        Frames(game, true, 3);
-        Frames(game, false, 1);
+        var game = Program.Wake();
+        Program.Hold(game, 3);
+        Program.Hold(game, 3);
         Assert.Null(game.arcTf.text);
     }
 }

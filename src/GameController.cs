@@ -49,11 +49,12 @@ public class GameController : MonoBehaviour
                 // Each deck is drawn independently, so any combination of arc, topic, object, mood
                 // and horizon can come up. For 1-D arrays GetLength(0) equals Length, and adding
                 // or removing cards needs no other change.
-                var arcIdx = Mathf.FloorToInt(UnityEngine.Random.value * arcCards.GetLength(0));
-                var terrainIdx = Mathf.FloorToInt(UnityEngine.Random.value * terrainCards.GetLength(0));
-                var objectIdx = Mathf.FloorToInt(UnityEngine.Random.value * objectCards.GetLength(0));
-                var moodIdx = Mathf.FloorToInt(UnityEngine.Random.value * moodCards.GetLength(0));
-                var scenarioIdx = Mathf.FloorToInt(UnityEngine.Random.value * scenarioModifiers.GetLength(0));
+                // Random.value can be exactly 1, so each index is capped at the deck's last card.
+                var arcIdx = Mathf.Min(Mathf.FloorToInt(UnityEngine.Random.value * arcCards.GetLength(0)), arcCards.GetLength(0) - 1);
+                var terrainIdx = Mathf.Min(Mathf.FloorToInt(UnityEngine.Random.value * terrainCards.GetLength(0)), terrainCards.GetLength(0) - 1);
+                var objectIdx = Mathf.Min(Mathf.FloorToInt(UnityEngine.Random.value * objectCards.GetLength(0)), objectCards.GetLength(0) - 1);
+                var moodIdx = Mathf.Min(Mathf.FloorToInt(UnityEngine.Random.value * moodCards.GetLength(0)), moodCards.GetLength(0) - 1);
+                var scenarioIdx = Mathf.Min(Mathf.FloorToInt(UnityEngine.Random.value * scenarioModifiers.GetLength(0)), scenarioModifiers.GetLength(0) - 1);
 
                 // The last drawn set stays on screen after the button is released.
                 arcTf.text = arcCards[arcIdx];

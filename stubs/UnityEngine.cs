@@ -45,11 +45,13 @@ namespace UnityEngine
     public static class Mathf
     {
         public static int FloorToInt(float f) => (int)System.Math.Floor(f);
+        public static int Min(int a, int b) => System.Math.Min(a, b);
     }
 
     public static class Random
     {
-        // In [0, 1): callers scale it by a deck's length and floor it to an index.
-        public static float value => System.Random.Shared.NextSingle();
+        // In [0, 1], 1 included as in the engine; a test may set draw to pick the value.
+        public static System.Func<float> draw = () => System.Random.Shared.Next((1 << 24) + 1) / (float)(1 << 24);
+        public static float value => draw();
     }
 }

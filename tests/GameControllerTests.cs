@@ -31,6 +31,18 @@ public class GameControllerTests
     }
 
     [Fact]
+    public void ARandomValueOfOneDrawsEachDecksLastCard()
+    {
+        var game = Program.Wake();
+        var draw = UnityEngine.Random.draw;
+        UnityEngine.Random.draw = () => 1f;
+        try { Program.Hold(game, 4); }
+        finally { UnityEngine.Random.draw = draw; }
+        Assert.Equal(("Transform", "*", "*", "Zen", "A millenium"),
+            (game.arcTf.text, game.terrainTf.text, game.objectTf.text, game.moodTf.text, game.scenarioTf.text));
+    }
+
+    [Fact]
     public void AReleaseStartsTheCountAgain()
     {
         var game = Program.Wake();
